@@ -5,8 +5,8 @@ public class MainMenuBttn_Click : MonoBehaviour
 {
   public const float DefaultVolumeLevel = 0.5f;
   private int controllNumber;
-  private Slider Musicslider;
-  private Slider SFXslider;
+  public Slider Musicslider;
+  public Slider SFXslider;
   public static int TotalScore;
   public GameObject warning_panel;
 
