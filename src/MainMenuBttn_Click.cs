@@ -23,13 +23,13 @@ public class MainMenuBttn_Click : MonoBehaviour
       PlayerPrefs.SetString("Admob", "GM");
     }
     if (str == "True")
-      MonoBehaviour.print((object) (" isLoginOnce " + str));
-    Debug.Log((object) PlayerPrefs.GetFloat("VolumeLevel"));
+      MonoBehaviour.print(" isLoginOnce " + str);
+    Debug.Log(PlayerPrefs.GetFloat("VolumeLevel"));
     // This runs after the defaults, so a first launch plays at 0.5.
     this.transform.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("VolumeLevel");
     this.transform.GetComponent<AudioSource>().enabled = true;
     this.controllNumber = PlayerPrefs.GetInt("Controller");
-    Debug.Log((object) this.controllNumber);
+    Debug.Log(this.controllNumber);
   }
 
   public void warning_cancel()
@@ -71,7 +71,7 @@ public class MainMenuBttn_Click : MonoBehaviour
   public void QualityHandler(int n)
   {
     PlayerPrefs.SetInt("Controller", n);
-    Debug.Log((object) n);
+    Debug.Log(n);
   }
 
   public void OnApply()
