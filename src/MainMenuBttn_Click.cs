@@ -19,7 +19,7 @@ public class MainMenuBttn_Click : MonoBehaviour
     {
       PlayerPrefs.SetString("_isLoginOnce", "True");
       PlayerPrefs.SetFloat("SFXVolumeLevel", 1f);
-      PlayerPrefs.SetFloat("VolumeLevel", 0.5f);
+      PlayerPrefs.SetFloat("VolumeLevel", DefaultVolumeLevel);
       PlayerPrefs.SetString("Admob", "GM");
     }
     if (str == "True")
